@@ -331,11 +331,13 @@ namespace rwFiles
             byte[] info = coding.GetBytes(newline + txt+ newline);
             try
             {
+                byte[] old = checkBox1.Checked ? File.ReadAllBytes(fpath) : new byte[0];
                 fs = File.OpenWrite(fpath);
                 if (checkBox1.Checked)
                 {
                     //写入开头
                     fs.Position = 0;
+                    info = info.Concat(old).ToArray();
                 }
                 else
                 {
@@ -400,7 +402,7 @@ namespace rwFiles
                             string newName = f.Name.ToString().Replace(oldtxt, newtxt);
                             if (newName != f.Name)
                             {
-                                f.CopyTo(f.DirectoryName + "\\" + newName, true);
+                                f.CopyTo(Path.Combine(f.DirectoryName, newName), true);
                                 f.Delete();
                             }
                         }
