@@ -50,7 +50,7 @@ namespace rwFiles.Tests
             get { return Get<ListBox>("lb_files").Items.Cast<string>().ToArray(); }
         }
 
-        /// <summary>Makes files under dir, each holding its own relative path unless text is given.</summary>
+        /// <summary>Makes files under dir, each holding its own name as text.</summary>
         protected string[] MakeFiles(params string[] names)
         {
             return names.Select(n => MakeFile(n, n)).ToArray();
