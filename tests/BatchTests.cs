@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -63,31 +64,36 @@ namespace rwFiles.Tests
         }
 
         [Test]
-        public void ReplaceRenamesFilesInTheirOwnFolders()
+        public void ReplaceRenamesListedFilesInTheirOwnFoldersOverwritingNone()
         {
-            string[] f = MakeFiles("a.txt", "sub/a.txt", "b.txt");
+            string[] f = MakeFiles("a.txt", "sub/a.txt", "b.txt", "z.txt", "ba.txt");
             List(".txt");
+            Unlist(f[4]);
             Get<TextBox>("txt_oldtxt").Text = "a";
             Get<TextBox>("txt_newtxt").Text = "z";
 
             Press("btn_replace_Click");
-            string[] renamed = { Path.Combine(dir, "z.txt"), Path.Combine(dir, "sub", "z.txt"), f[2] };
+            string[] renamed = { f[0], Path.Combine(dir, "sub", "z.txt"), f[2], f[3], f[4] };
             CollectionAssert.AreEquivalent(renamed, Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
             Assert.AreEqual("sub/a.txt", File.ReadAllText(renamed[1]));
+            Assert.AreEqual("z.txt", File.ReadAllText(f[3]));
             CollectionAssert.AreEquivalent(renamed, Listed);
         }
 
         [Test]
-        public void ReplaceContentsByRegularExpression()
+        public void ReplaceContentsAsPlainTextInTheirOwnEncoding()
         {
-            string p = MakeFile("a.txt", "ab12cd3");
+            Encoding gbk = Encoding.GetEncoding(936);
+            string utf8 = MakeFile("a.txt", "中文 v1.0 v1x0"), legacy = MakeFile("b.txt", "");
+            File.WriteAllBytes(legacy, gbk.GetBytes("中文 v1.0"));
             List(".txt");
             Get<CheckBox>("chk_filename").Checked = false;
-            Get<TextBox>("txt_oldtxt").Text = @"\d+";
-            Get<TextBox>("txt_newtxt").Text = "#";
+            Get<TextBox>("txt_oldtxt").Text = "1.0";
+            Get<TextBox>("txt_newtxt").Text = "2.0";
 
             Press("btn_replace_Click");
-            Assert.AreEqual("ab#cd#", File.ReadAllText(p));
+            Assert.AreEqual("中文 v2.0 v1x0", File.ReadAllText(utf8));
+            CollectionAssert.AreEqual(gbk.GetBytes("中文 v2.0"), File.ReadAllBytes(legacy));
         }
 
         [Test]
@@ -104,14 +110,15 @@ namespace rwFiles.Tests
         }
 
         [Test]
-        public void DeleteAllRemovesOnlyCheckedExtensions()
+        public void DeleteAllRemovesOnlyListedFiles()
         {
-            string[] f = MakeFiles("a.txt", "sub/b.txt", "c.md");
+            string[] f = MakeFiles("a.txt", "sub/b.txt", "c.md", "d.txt");
             List(".txt");
+            Unlist(f[3]);
 
             Press("btn_delall_Click");
-            CollectionAssert.AreEquivalent(new[] { f[2] }, Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
-            Assert.IsEmpty(Listed);
+            CollectionAssert.AreEquivalent(new[] { f[2], f[3] }, Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
+            CollectionAssert.AreEqual(new[] { f[3] }, Listed);
         }
 
         [Test]

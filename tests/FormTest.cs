@@ -77,6 +77,13 @@ namespace rwFiles.Tests
             }
         }
 
+        /// <summary>Takes a file off the list by double-clicking it.</summary>
+        protected void Unlist(string path)
+        {
+            Get<ListBox>("lb_files").SelectedItem = path;
+            Press("lb_files_DoubleClick");
+        }
+
         /// <summary>Calls a handler as its control does, answering OK to every MessageBox it opens.</summary>
         protected void Press(string handler)
         {

@@ -384,7 +384,7 @@ namespace rwFiles
                     this.Cursor = Cursors.Default;//设置鼠标的形状为正常状态
                     return;
                 }
-                workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+                workFiles = lb_files.Items.Cast<string>().Select(s => new FileInfo(s)).ToList();//只替换列表中的文件
                 DateTime dt1 = DateTime.Now;//获取运行开始的时间
                 try
                 {
@@ -400,7 +400,7 @@ namespace rwFiles
                             if (filesnums > maxWriteNum) break;//超出最大写入数则停止
 
                             string newName = f.Name.ToString().Replace(oldtxt, newtxt);
-                            if (newName != f.Name)
+                            if (newName != f.Name && !File.Exists(Path.Combine(f.DirectoryName, newName)))//新文件名已存在则不改，免得覆盖
                             {
                                 f.CopyTo(Path.Combine(f.DirectoryName, newName), true);
                                 f.Delete();
@@ -412,9 +412,19 @@ namespace rwFiles
                             {
                                 filesnums++;
                                 if (filesnums > maxWriteNum) break;//超出最大写入数则停止
-                                string tmp = System.IO.File.ReadAllText(f.FullName);
-                                tmp = System.Text.RegularExpressions.Regex.Replace(tmp, oldtxt, newtxt);
-                                System.IO.File.WriteAllText(f.FullName, tmp);
+                                Encoding coding = new UTF8Encoding(false, true);
+                                string tmp;
+                                try
+                                {
+                                    tmp = System.IO.File.ReadAllText(f.FullName, coding);
+                                }
+                                catch (DecoderFallbackException)
+                                {
+                                    coding = Encoding.GetEncoding(936);//不是UTF-8的文件按GBK读写
+                                    tmp = System.IO.File.ReadAllText(f.FullName, coding);
+                                }
+                                tmp = tmp.Replace(oldtxt, newtxt);
+                                System.IO.File.WriteAllText(f.FullName, tmp, coding);
                             }
                         }           
                     }
@@ -479,7 +489,7 @@ namespace rwFiles
             if (MessageBox.Show("您确定要物理删除全部文件吗？不可撤销！", "温馨提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
             List<FileInfo> workFiles = new List<FileInfo>();
-            workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+            workFiles = lb_files.Items.Cast<string>().Select(s => new FileInfo(s)).ToList();//只删除列表中的文件
 
             try
             {
