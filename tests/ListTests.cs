@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -74,6 +77,19 @@ namespace rwFiles.Tests
             StringAssert.Contains(on, log);
             StringAssert.DoesNotContain(off, log);
             StringAssert.Contains(error, log);
+        }
+
+        [Test]
+        public void ExitThreadReturnsWhenAnotherThreadLogsMeanwhile()
+        {
+            Func<string, object> field = name => typeof(LogHelper).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            LogHelper.LogError(new string('x', 5000000));//keeps the first writer busy while ExitThread lets it go
+            while (((Queue<string>)field("queue")).Count > 0) Thread.Sleep(1);
+            Thread exit = new Thread(LogHelper.ExitThread) { IsBackground = true };
+            exit.Start();
+            while (field("writer") != null) Thread.Sleep(1);
+            LogHelper.LogError("meanwhile");
+            Assert.IsTrue(exit.Join(5000));
         }
     }
 }

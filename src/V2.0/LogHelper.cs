@@ -17,7 +17,6 @@ namespace rwFiles
         public static bool LogFlag = false;
 
         private static readonly Queue<string> queue = new Queue<string>();
-        private static readonly AutoResetEvent signal = new AutoResetEvent(false);
         private static Thread writer = null;
 
         public static void LogInfo(string msg)
@@ -41,8 +40,8 @@ namespace rwFiles
                     writer.IsBackground = true;
                     writer.Start();
                 }
+                Monitor.PulseAll(queue);
             }
-            signal.Set();
         }
 
         private static void WriteLoop()
@@ -50,10 +49,10 @@ namespace rwFiles
             bool stop = false;
             while (!stop)
             {
-                signal.WaitOne();
                 StringBuilder sb = new StringBuilder();
                 lock (queue)
                 {
+                    while (queue.Count == 0 && writer == Thread.CurrentThread) Monitor.Wait(queue);
                     while (queue.Count > 0) sb.AppendLine(queue.Dequeue());
                     stop = writer != Thread.CurrentThread;
                 }
@@ -81,10 +80,10 @@ namespace rwFiles
             {
                 t = writer;
                 writer = null;
+                Monitor.PulseAll(queue);
             }
             if (t != null)
             {
-                signal.Set();
                 t.Join();
             }
         }
