@@ -14,7 +14,7 @@ namespace rwFiles
     {
         string defaultPath = "";
         FolderBrowserDialog dialog = new FolderBrowserDialog();
-        string extNams = "";
+        string extNames = "";
         public string overdue = "2019-12-30 23:59:59";
         public string overduedie = "2020-12-31 23:59:59";
         public string chkok = "xa44i8ikuolv0iqkojcjoer5ofiu0docogs10xife06mvlus6ycw5l0fiqevo4cpuligf1dioxymig3aiwi790mfxbtq6scgvblo4s63ye1yaasiyf4g";
@@ -183,17 +183,17 @@ namespace rwFiles
                 }
 
                 getSelExtNames();
-                if (extNams == "")
+                if (extNames == "")
                 {
                     tip2.Text = "对不起，您忘记选择扩展名了.";
                     this.Cursor = Cursors.Default;//设置鼠标的形状为正常状态
                     return;
                 }
 
-                if (defaultPath != "" && extNams != "")
+                if (defaultPath != "" && extNames != "")
                 {
                     List<FileInfo> workFiles = new List<FileInfo>();
-                    workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+                    workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
                         lb_files.Items.Add(f.FullName.ToString());
@@ -201,7 +201,7 @@ namespace rwFiles
                     if (lb_files.Items.Count > 0)
 
                         lb_files.SelectedIndex = 0;
-                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNams);
+                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNames);
                     LogHelper.LogInfo(tip2.Text);
                 }
             }
@@ -212,13 +212,13 @@ namespace rwFiles
             this.Cursor = Cursors.Default;//设置鼠标的形状为正常状态
         }
 
-        private void refeshlist()
+        private void refreshList()
         {
             try
             {
                 lb_files.Items.Clear();
                 getSelExtNames();
-                if (extNams == "")
+                if (extNames == "")
                 {
                     tip2.Text = "对不起，您忘记选择扩展名了.";
                     return;
@@ -235,10 +235,10 @@ namespace rwFiles
                     return;
                 }
 
-                if (defaultPath != "" && extNams != "")
+                if (defaultPath != "" && extNames != "")
                 {
                     List<FileInfo> workFiles = new List<FileInfo>();
-                    workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+                    workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
                         lb_files.Items.Add(f.FullName.ToString());
@@ -246,7 +246,7 @@ namespace rwFiles
                     lb_files.Focus();
                     if (lb_files.Items.Count > 0)
                         lb_files.SelectedIndex = 0;
-                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNams);
+                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNames);
                     LogHelper.LogInfo(tip2.Text);
                 }
             }
@@ -261,14 +261,14 @@ namespace rwFiles
         {
             try
             {
-                extNams = "";
+                extNames = "";
                 int i = 0;
 
                 for (i = 0; i < chklstExt.Items.Count; i++)
                 {
                     if (chklstExt.GetItemChecked(i))
                     {
-                        extNams += chklstExt.GetItemText(chklstExt.Items[i]);
+                        extNames += chklstExt.GetItemText(chklstExt.Items[i]);
                     }
                 }
             }
@@ -314,12 +314,12 @@ namespace rwFiles
             {
                 chklstExt.SetItemChecked(i, chk_all.Checked);
             }
-            refeshlist();
+            refreshList();
         }
 
         private void chklstExt_SelectedIndexChanged(object sender, EventArgs e)
         {
-            refeshlist();
+            refreshList();
         }
 
         private void rwfile(string fpath, string txt)
@@ -431,7 +431,7 @@ namespace rwFiles
 
                     //重新获取一遍
                     lb_files.Items.Clear();
-                    workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+                    workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
                         lb_files.Items.Add(f.FullName.ToString());
@@ -504,7 +504,7 @@ namespace rwFiles
                 }
                 tip2.Text = "文件删除完毕，共计:" + dn; 
                 lb_files.Items.Clear();
-                workFiles = FileGet.getFile(txt_filePath.Text, extNams);
+                workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                 foreach (FileInfo f in workFiles)
                 {
                     lb_files.Items.Add(f.FullName.ToString());
