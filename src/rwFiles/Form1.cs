@@ -73,7 +73,7 @@ namespace rwFiles
             }
             catch (Exception ex)
             {
-                LogHelper.LogError(ex.Message.ToString()); 
+                LogHelper.LogError(ex.Message); 
             }
             
             LogHelper.LogFlag = false;
@@ -196,7 +196,7 @@ namespace rwFiles
                     workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
-                        lb_files.Items.Add(f.FullName.ToString());
+                        lb_files.Items.Add(f.FullName);
                     }
                     if (lb_files.Items.Count > 0)
 
@@ -207,7 +207,7 @@ namespace rwFiles
             }
             catch (Exception ex)
             {
-                LogHelper.LogError( ex.Message.ToString());
+                LogHelper.LogError( ex.Message);
             }
             this.Cursor = Cursors.Default;//设置鼠标的形状为正常状态
         }
@@ -241,7 +241,7 @@ namespace rwFiles
                     workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
-                        lb_files.Items.Add(f.FullName.ToString());
+                        lb_files.Items.Add(f.FullName);
                     }
                     lb_files.Focus();
                     if (lb_files.Items.Count > 0)
@@ -252,7 +252,7 @@ namespace rwFiles
             }
             catch (Exception ex)
             {
-                LogHelper.LogError(ex.Message.ToString());
+                LogHelper.LogError(ex.Message);
             }
 
         }
@@ -274,7 +274,7 @@ namespace rwFiles
             }
             catch (Exception ex)
             {
-                LogHelper.LogError(ex.Message.ToString());
+                LogHelper.LogError(ex.Message);
             }
         }
 
@@ -293,12 +293,12 @@ namespace rwFiles
             try
             {
                 FileInfo nf = new FileInfo(lb_files.Items[lb_files.SelectedIndex].ToString());
-                lb_fullpath.Text = nf.Name.ToString();
+                lb_fullpath.Text = nf.Name;
                 Clipboard.SetText(nf.FullName);
             }
             catch (Exception ex)
             {
-                LogHelper.LogError(ex.Message.ToString());
+                LogHelper.LogError(ex.Message);
             }
         }
 
@@ -391,15 +391,15 @@ namespace rwFiles
                     foreach (FileInfo f in workFiles)
                     {
                         showStatusBar(workFiles.Count, 0, 1);
-                        spath = f.FullName.ToString();
-                        tip2.Text = string.Format("正在替换{0}", f.Name.ToString());
+                        spath = f.FullName;
+                        tip2.Text = string.Format("正在替换{0}", f.Name);
 
                         if (chk_filename.Checked)
                         {
                             filesnums++;
                             if (filesnums > maxWriteNum) break;//超出最大写入数则停止
 
-                            string newName = f.Name.ToString().Replace(oldtxt, newtxt);
+                            string newName = f.Name.Replace(oldtxt, newtxt);
                             if (newName != f.Name && !File.Exists(Path.Combine(f.DirectoryName, newName)))//新文件名已存在则不改，免得覆盖
                             {
                                 f.CopyTo(Path.Combine(f.DirectoryName, newName), true);
@@ -434,13 +434,13 @@ namespace rwFiles
                     workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
-                        lb_files.Items.Add(f.FullName.ToString());
+                        lb_files.Items.Add(f.FullName);
                     }
                     lb_files.Refresh();
                 }
                 catch (Exception ex)
                 {
-                    LogHelper.LogError(ex.Message.ToString());
+                    LogHelper.LogError(ex.Message);
                 }
                 DateTime dt2 = DateTime.Now;//获取运行结束的时间
                 TimeSpan ts1 = dt2 - dt1; //获取消耗的总时间
@@ -507,13 +507,13 @@ namespace rwFiles
                 workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                 foreach (FileInfo f in workFiles)
                 {
-                    lb_files.Items.Add(f.FullName.ToString());
+                    lb_files.Items.Add(f.FullName);
                 }
                 lb_files.Focus();
             }
             catch (Exception ex)
             {
-                LogHelper.LogError(ex.Message.ToString());
+                LogHelper.LogError(ex.Message);
             }
         }
     }
