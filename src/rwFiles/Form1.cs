@@ -192,8 +192,7 @@ namespace rwFiles
 
                 if (defaultPath != "" && extNames != "")
                 {
-                    List<FileInfo> workFiles = new List<FileInfo>();
-                    workFiles = FileGet.getFile(txt_filePath.Text, extNames);
+                    List<FileInfo> workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
                         lb_files.Items.Add(f.FullName);
@@ -201,7 +200,7 @@ namespace rwFiles
                     if (lb_files.Items.Count > 0)
 
                         lb_files.SelectedIndex = 0;
-                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNames);
+                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count);
                     LogHelper.LogInfo(tip2.Text);
                 }
             }
@@ -237,8 +236,7 @@ namespace rwFiles
 
                 if (defaultPath != "" && extNames != "")
                 {
-                    List<FileInfo> workFiles = new List<FileInfo>();
-                    workFiles = FileGet.getFile(txt_filePath.Text, extNames);
+                    List<FileInfo> workFiles = FileGet.getFile(txt_filePath.Text, extNames);
                     foreach (FileInfo f in workFiles)
                     {
                         lb_files.Items.Add(f.FullName);
@@ -246,7 +244,7 @@ namespace rwFiles
                     lb_files.Focus();
                     if (lb_files.Items.Count > 0)
                         lb_files.SelectedIndex = 0;
-                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count, extNames);
+                    tip2.Text = string.Format("一共找到符合条件的文件数:{0}个", lb_files.Items.Count);
                     LogHelper.LogInfo(tip2.Text);
                 }
             }
@@ -371,10 +369,9 @@ namespace rwFiles
         {
             string oldtxt = txt_oldtxt.Text;
             string newtxt = txt_newtxt.Text;
-            string spath = "";
             int filesnums = 0;
             this.Cursor = Cursors.WaitCursor;
-            List<FileInfo> workFiles = new List<FileInfo>();//存放目录下的除文件夹之外的文件
+            List<FileInfo> workFiles;//存放目录下的除文件夹之外的文件
             int currentCount = lb_files.Items.Count;
             string fname = chk_filename.Checked ? "文件名替换" : "文件内容替换";
             if (currentCount >0 && oldtxt != "")
@@ -391,7 +388,6 @@ namespace rwFiles
                     foreach (FileInfo f in workFiles)
                     {
                         showStatusBar(workFiles.Count, 0, 1);
-                        spath = f.FullName;
                         tip2.Text = string.Format("正在替换{0}", f.Name);
 
                         if (chk_filename.Checked)
@@ -488,8 +484,7 @@ namespace rwFiles
             }
             if (MessageBox.Show("您确定要物理删除全部文件吗？不可撤销！", "温馨提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
-            List<FileInfo> workFiles = new List<FileInfo>();
-            workFiles = lb_files.Items.Cast<string>().Select(s => new FileInfo(s)).ToList();//只删除列表中的文件
+            List<FileInfo> workFiles = lb_files.Items.Cast<string>().Select(s => new FileInfo(s)).ToList();//只删除列表中的文件
 
             try
             {
